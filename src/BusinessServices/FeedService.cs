@@ -1,0 +1,6 @@
+namespace RenneDor.Ezsocio.BusinessServices
+{
+    public class FeedService
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace RenneDor.Ezsocio.BusinessServices.feed
+{
+    public class FeedStrategyFactory
+    {
+    }
+}

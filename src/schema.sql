@@ -1,0 +1,2 @@
+CREATE TABLE IF NOT EXISTS Account (Id INTEGER PRIMARY KEY, Email UNIQUE, Password, TrueName);
+CREATE TABLE IF NOT EXISTS Friend (UserId, FriendId);
